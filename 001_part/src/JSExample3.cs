@@ -1,0 +1,7 @@
+using UnityEngine;
+public class JSExample3 : MonoBehaviour {
+	/// <summary>
+	/// Unity never calls Main on its own; callers must invoke it.
+	/// </summary>
+	public  virtual void  Main () {}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+public class JSExample7 : MonoBehaviour {
+		/// <summary>
+		/// Unity never calls Main on its own; callers must invoke it.
+		/// </summary>
+		public virtual void  Main () {}
+
+}

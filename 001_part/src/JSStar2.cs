@@ -1,0 +1,7 @@
+using UnityEngine;
+public class JSStar2 : MonoBehaviour {
+	/// <summary>
+	/// Empty and virtual, so subclasses may override it without calling base.
+	/// </summary>
+	public  virtual void  Main () {}
+}
