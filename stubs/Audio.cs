@@ -15,8 +15,16 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public bool loop, playOnAwake;
-        public float volume = 1, time;
+        public float time;
+        float level = 1;
         bool playing, oneShot;
+
+        // held between 0 and 1, as in Unity
+        public float volume
+        {
+            get { return level; }
+            set { level = Mathf.Clamp(value, 0, 1); }
+        }
 
         public bool isPlaying { get { return playing && enabled && gameObject.activeInHierarchy; } }
 

@@ -12,6 +12,11 @@ namespace UnityEngine
         internal bool destroyed;
         internal static List<Object> toDestroy = new List<Object>();
 
+        public static T[] FindObjectsOfType<T>()
+        {
+            return GameObject.all.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<T>()).ToArray();
+        }
+
         // removed at the end of the frame, as in Unity
         public static void Destroy(Object obj)
         {
