@@ -60,7 +60,7 @@ public static class Game
         ForrestScene forest = MakeScene<ForrestScene>("ForestScene", 3, "13:00", true);
         forest.AreaCount = 4;
         forest.ForestClip = Clip("forest", 20);
-        forest.BabyClip = Clip("crying", 6);
+        forest.BabyClip = Clip("distant crying", 6);
         Floor(120, -20, 220);
         GameObject basket = Box("basket", 205, 120 + Ground, true);
         Shape(basket, "triangle", true);
