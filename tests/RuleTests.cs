@@ -85,4 +85,31 @@ public class RuleTests
         Assert.False(timer.IsTimeUp);
         Assert.Equal(1, calls);
     }
+
+    [Fact]
+    public void FadesDimTheListenerLowerTheFirstLayerAndRaiseTheForestCrying()
+    {
+        Play.Start();
+        Play.Manager.NextScene();
+        Play.Wait(1.5f);
+        Assert.InRange(AudioListener.volume, 0, 0.05f);     // dark: silent
+        Play.Wait(1.6f);
+        Assert.InRange(AudioListener.volume, 0.95f, 1);     // clear again
+        Play.Skip(2);
+        foreach (float end in new[] { 0, 0.12f, 0.4f, 0.8f })
+        {
+            float cameraX = Camera.mainCamera.transform.position.x;
+            Play.HoldUntil(KeyCode.RightArrow, () => Camera.mainCamera.transform.position.x != cameraX);
+            Play.Wait(4.1f);
+            Assert.InRange(Play.Volume("distant crying"), end - 0.01f, end + 0.01f);
+        }
+        Play.Skip(2);
+        Play.Press(KeyCode.Space);
+        float first = Play.Volume("music layer 1");
+        Play.Wait(1.5f);
+        Assert.InRange(Play.Volume("music layer 1"), 0.09f, first - 0.09f);
+        Play.Wait(1.5f);
+        Assert.InRange(Play.Volume("music layer 1"), 0, 0.01f);
+        Assert.InRange(Play.Volume("music layer 3"), 0.39f, 0.4f);
+    }
 }

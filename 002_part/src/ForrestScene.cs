@@ -116,7 +116,7 @@ public class ForrestScene : Scene {
         while (Time.time < end)
         {
             float i = (Time.time - start) / duration;
-            audio.volume = Mathf.Max(fromVolume, ((fromVolume + toVolume) * i));
+            audio.volume = fromVolume + (toVolume - fromVolume) * i;
 
             yield return null;
         }

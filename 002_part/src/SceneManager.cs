@@ -247,14 +247,14 @@ public class SceneManager : MonoBehaviour {
     {
         float start = Time.time;
         float end = start + duration;
+        float outVolume = audio_out1.volume;
 
         while (Time.time < end)
         {
             float i = (Time.time - start) / duration;
-            // With fromVolume 0, Math.Min holds the outgoing source at 0 for the whole fade, so it
-            // drops to silence at once.
+            // The outgoing source falls from its own volume to silence over the duration.
             audio_in.volume = Math.Max(fromVolume, ((fromVolume + toVolume) * i));
-            audio_out1.volume = Math.Min(fromVolume, ((fromVolume + toVolume) * (1.0f - i)));
+            audio_out1.volume = outVolume * (1.0f - i);
 
             yield return null;
         }
@@ -333,9 +333,8 @@ public class SceneManager : MonoBehaviour {
                 renderDate = false;
             }
             alphaFadeValue = i;
-            // Global audio is driven by the same value; it stays at whatever the last fade frame
-            // left.
-            AudioListener.volume = i;
+            // Global audio dims as the screen darkens and comes back as it clears.
+            AudioListener.volume = 1 - i;
         }
 
 
