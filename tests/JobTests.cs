@@ -97,6 +97,7 @@ public class JobTests
         Play.Wait(2);
         Play.Press(KeyCode.Space);
         Play.Wait(2);
+        Assert.Equal("ReadingScene", Play.Scene);
         Play.Press(KeyCode.Space);
         Play.Wait(3);
         Assert.Equal("ForestScene", Play.Scene);

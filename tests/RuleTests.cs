@@ -58,7 +58,8 @@ public class RuleTests
         Gesture apple = GameObject.Find("apple").GetComponent<Gesture>();
         Play.HoldUntil(KeyCode.RightArrow, () => apple.enabled);
         Assert.Equal("circle", Play.Aid());
-        Play.HoldUntil(KeyCode.RightArrow, () => !apple.enabled);
+        Play.HoldUntil(KeyCode.RightArrow, () => Play.Player.position.x > -3);
+        Assert.False(apple.enabled);
         Assert.Null(Play.Aid());
         Play.HoldUntil(KeyCode.RightArrow, () => Play.Player.position.x > 10);
         Assert.False(GameObject.Find("CookingPot").GetComponent<Gesture>().enabled);
@@ -79,10 +80,11 @@ public class RuleTests
         Assert.True(timer.IsTimeUp);
         timer.Update(1);
         Assert.Equal(1, calls);
+        timer.Stop();
+        Assert.False(timer.IsTimeUp);
         timer.Start(1);
         timer.Stop();
         timer.Update(2);
-        Assert.False(timer.IsTimeUp);
         Assert.Equal(1, calls);
     }
 
