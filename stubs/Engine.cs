@@ -44,28 +44,27 @@ namespace UnityEngine
                     Send(b, "Start");
                 }
             }
-            foreach (Behaviour b in behaviours)
-            {
-                if (b.started && b.enabled && b.gameObject.activeInHierarchy) Send(b, "Update");
-            }
+            foreach (Behaviour b in behaviours.Where(Running)) Send(b, "Update");
             foreach (var c in coroutines.ToList())
             {
                 if (c.Item1.destroyed || !c.Item1.gameObject.activeInHierarchy || !Step(c.Item2)) coroutines.Remove(c);
             }
             Triggers();
             GUI.Labels.Clear();
-            foreach (Behaviour b in behaviours)
-            {
-                if (b.started && b.enabled && b.gameObject.activeInHierarchy) Send(b, "OnGUI");
-            }
+            foreach (Behaviour b in behaviours.Where(Running)) Send(b, "OnGUI");
             DestroyPending();
         }
+
+        static bool Running(Behaviour b) { return b.started && b.enabled && b.gameObject.activeInHierarchy; }
+
+        // an exception is logged and the frame goes on, as in Unity
+        static void Log(Exception e) { Debug.Log(e.GetType().Name + ": " + e.Message); }
 
         // steps a coroutine; an exception ends it and is logged
         internal static bool Step(IEnumerator routine)
         {
             try { return routine.MoveNext(); }
-            catch (Exception e) { Debug.Log(e.GetType().Name + ": " + e.Message); return false; }
+            catch (Exception e) { Log(e); return false; }
         }
 
         static Dictionary<Tuple<Type, string>, MethodInfo> messages = new Dictionary<Tuple<Type, string>, MethodInfo>();
@@ -84,7 +83,7 @@ namespace UnityEngine
             }
             if (m == null) return;
             try { m.Invoke(target, args); }
-            catch (TargetInvocationException e) { Debug.Log(e.InnerException.GetType().Name + ": " + e.InnerException.Message); }
+            catch (TargetInvocationException e) { Log(e.InnerException); }
         }
 
         static void Triggers()
