@@ -224,6 +224,9 @@ public class JobTests
             Assert.Equal(bite >= 7, GUI.Labels.Contains("Just Another Day"));
         }
         Assert.Contains("Alex Demo", GUI.Labels);
+        Play.Skip(1);                    // the last scene has no next one: it plays on
+        Play.Press(KeyCode.Space);
+        Assert.Contains("Robin T. Sample", GUI.Labels);
     }
 
     [Fact]

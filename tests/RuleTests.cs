@@ -111,7 +111,7 @@ public class RuleTests
         Play.Wait(1.5f);
         Assert.InRange(Play.Volume("music layer 1"), 0.09f, first - 0.09f);
         Play.Wait(1.5f);
-        Assert.InRange(Play.Volume("music layer 1"), 0, 0.01f);
+        Assert.Equal(-1, Play.Volume("music layer 1"));     // faded out and stopped
         Assert.InRange(Play.Volume("music layer 3"), 0.39f, 0.4f);
     }
 }

@@ -214,9 +214,8 @@ public class SceneManager : MonoBehaviour {
         while (Time.time < end)
         {
             float i = (Time.time - start) / duration;
-            // Only reaches toVolume when fromVolume is 0; e.g. from 0 to 0.4, halfway gives 0.2.
-            // The last frame may stop short of the target.
-            audio.volume = Math.Max(fromVolume, ((fromVolume + toVolume) * i));
+            // Rises from fromVolume to toVolume; the last frame may stop short of the target.
+            audio.volume = fromVolume + (toVolume - fromVolume) * i;
 
             yield return null;
         }
@@ -252,12 +251,13 @@ public class SceneManager : MonoBehaviour {
         while (Time.time < end)
         {
             float i = (Time.time - start) / duration;
-            // The outgoing source falls from its own volume to silence over the duration.
-            audio_in.volume = Math.Max(fromVolume, ((fromVolume + toVolume) * i));
+            // The outgoing source falls from its own volume to silence over the duration, then stops.
+            audio_in.volume = fromVolume + (toVolume - fromVolume) * i;
             audio_out1.volume = outVolume * (1.0f - i);
 
             yield return null;
         }
+        audio_out1.Stop();
     }
 
 	public void NextScene()
@@ -268,9 +268,8 @@ public class SceneManager : MonoBehaviour {
         {
             return;
         }
-        // The date is read from the next scene; on the last scene index+1 equals Scenes.Length and
-        // this indexing throws.
-        if (CurrentSceneIndex < Scenes.Length)
+        // The date is read from the next scene; the last scene has none.
+        if (CurrentSceneIndex + 1 < Scenes.Length)
         {
             currentDate =  Scenes[CurrentSceneIndex + 1].TimeofDay;
         }
@@ -289,6 +288,8 @@ public class SceneManager : MonoBehaviour {
     
     private void DoNextScene()
     {
+        // The last scene has no next one to swap in, so it stays.
+        if (CurrentSceneIndex + 1 >= Scenes.Length) return;
         // EndScene runs before the index moves, so the outgoing scene cleans up its own objects.
         CurrentScene.EndScene();
         CurrentScene.enabled = false;
