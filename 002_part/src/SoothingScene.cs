@@ -50,8 +50,8 @@ public class SoothingScene : Scene {
             GameObject.Find("SceneManager").GetComponent<SceneManager>().PlayThirdMusic(); 
             washitOnce = true;
         }
-        // The key count is used as the timer length, not the curve's end time.
-        HitTimer.Start(HittingMovement.length);   
+        // The swing lasts until the curve's last key.
+        HitTimer.Start(HittingMovement.keys[HittingMovement.length - 1].time);   
 	}
 
 	// Update is called once per frame
