@@ -69,7 +69,7 @@ public class HittingBehavior : MonoBehaviour
 
         hitTimer.Update(Time.deltaTime);
 
-        if (sinceLastHit > BabyVolume.keys[BabyVolume.length - 1].time)
+        if (sinceLastHit > SceneManager.CurveEndTime(BabyVolume))
         {
             BabyCrying.volume = audioVolume;
         }

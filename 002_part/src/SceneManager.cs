@@ -146,9 +146,9 @@ public class SceneManager : MonoBehaviour {
     }
 
     // helper method to get duration of animated curve
-    private float CurveEndTime(AnimationCurve curve)
+    public static float CurveEndTime(AnimationCurve curve)
     {
-        // The last key's time is the curve's length in seconds, used as the fade duration.
+        // The last key's time is the curve's length in seconds.
         return curve.keys[curve.length - 1].time;
     }
 

@@ -51,7 +51,7 @@ public class SoothingScene : Scene {
             washitOnce = true;
         }
         // The swing lasts until the curve's last key.
-        HitTimer.Start(HittingMovement.keys[HittingMovement.length - 1].time);   
+        HitTimer.Start(SceneManager.CurveEndTime(HittingMovement));   
 	}
 
 	// Update is called once per frame
