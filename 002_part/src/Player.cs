@@ -128,7 +128,7 @@ public class Player : MonoBehaviour
         // Areas sit 50 units apart along x. The player lands 15 left of and about 3.75 below the
         // new camera centre.
         Camera.mainCamera.transform.position = Camera.mainCamera.transform.position + new Vector3(50, 0, 0);
-        GetComponent<OTSprite>().position = Camera.mainCamera.transform.position + new Vector3(-3- 12, -3.745882f);
+        GetComponent<OTSprite>().position = Camera.mainCamera.transform.position + new Vector3(-15, -3.745882f);
     }
 
     public void MoveToScene(Vector2 point, Vector2 playerOffset)
