@@ -8,7 +8,7 @@ public class ReadingBasketScene : Scene {
 	//reference to object with an animation of a man reading
 	public GameObject playerReading;
 	//count how many times the page was turned
-	private int pageturns = 0;
+	private int pageTurnCount = 0;
 	//how many times to turn the page
 	public int PageTurns = 3;
 	//cooldown between page turns
@@ -36,10 +36,10 @@ public class ReadingBasketScene : Scene {
 		{
 			CooldownTimer.Start(CooldownBetweenPageTurns);//reset cooldown timer
             AudioSource.PlayClipAtPoint(PageTurn, Camera.mainCamera.transform.position);
-			pageturns ++;//update page turn count
+			pageTurnCount ++;//update page turn count
 			
 			// Equality fires only once, so later presses do not trigger another scene change.
-			if(pageturns == PageTurns)
+			if(pageTurnCount == PageTurns)
 			{
                 // tell scene manager to move to the neXT scEnE!
 				Manager.NextScene();
