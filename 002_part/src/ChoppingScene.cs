@@ -16,7 +16,7 @@ public class ChoppingScene : Scene {
     private Timer delayTimer = new Timer();
 
     //length of a chop animation
-    private float Chopping = 0.151f;
+    private float ChoppingSoundDelay = 0.151f;
 
     //the arm that performs the chopping
     public GameObject ChoppingArm;
@@ -74,7 +74,7 @@ public class ChoppingScene : Scene {
     public void AChopDone()
     {
         CooldownTimer.Start(CooldownBetweenChoppings);
-        delayTimer.Start(Chopping, PlaySound);
+        delayTimer.Start(ChoppingSoundDelay, PlaySound);
 
         choppingCount++;
         // Equality fires only once; chops after that count past MaxChoppings without another
