@@ -242,22 +242,22 @@ public class SceneManager : MonoBehaviour {
         }
     }
 
-    IEnumerator FadeInOutSound(AudioSource audio_out1, AudioSource audio_in, float duration, float fromVolume, float toVolume)
+    IEnumerator FadeInOutSound(AudioSource audio_out, AudioSource audio_in, float duration, float fromVolume, float toVolume)
     {
         float start = Time.time;
         float end = start + duration;
-        float outVolume = audio_out1.volume;
+        float outVolume = audio_out.volume;
 
         while (Time.time < end)
         {
             float i = (Time.time - start) / duration;
             // The outgoing source falls from its own volume to silence over the duration, then stops.
             audio_in.volume = fromVolume + (toVolume - fromVolume) * i;
-            audio_out1.volume = outVolume * (1.0f - i);
+            audio_out.volume = outVolume * (1.0f - i);
 
             yield return null;
         }
-        audio_out1.Stop();
+        audio_out.Stop();
     }
 
 	public void NextScene()
